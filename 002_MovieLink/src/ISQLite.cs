@@ -1,0 +1,12 @@
+/*
+ * Contract that hands callers a SQLite.Net connection for local storage.
+ */
+using SQLite.Net;
+
+namespace MovieLink 
+{
+	public interface ISQLite
+	{
+		SQLiteConnection GetConnection();
+	}
+} 
