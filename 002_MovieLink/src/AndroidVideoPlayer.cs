@@ -517,7 +517,7 @@ namespace MovieLink
             {
                 // The second argument asks YoutubeExtractor to decrypt signatures, which it does
                 // synchronously here on the calling thread.
-                IEnumerable<VideoInfo> infors = DownloadUrlResolver.GetDownloadUrls(link, true);
+                IEnumerable<YoutubeExtractor.VideoInfo> infors = DownloadUrlResolver.GetDownloadUrls(link, true);
                 foreach (var i in infors)
                 {
                     if (i.VideoType == VideoType.Mp4)

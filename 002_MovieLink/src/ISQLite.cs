@@ -1,7 +1,7 @@
 /*
  * Contract that hands callers a SQLite.Net connection for local storage.
  */
-using SQLite.Net;
+using SQLite;
 
 namespace MovieLink 
 {

@@ -7,8 +7,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
-using SQLite.Net;
-using SQLite.Net.Attributes;
+using SQLite;
 
 namespace MovieLink.Services
 {
