@@ -91,6 +91,26 @@ namespace PhoneHost
 		protected override void DisableTimer() { }
 	}
 
+	/// <summary>The app's storage (the image cache), in a folder under the temp folder.</summary>
+	sealed class Store : IIsolatedStorageFile
+	{
+		static readonly string Root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "phonehost-store")).FullName;
+		static string Full(string path) => Path.Combine(Root, path);
+		public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+		public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+		public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+		public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTimeUtc(Full(path))));
+		public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => Task.FromResult<Stream>(File.Open(Full(path), mode, access));
+		public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(File.Open(Full(path), mode, access, share));
+	}
+
+	sealed class PhoneInfo : DeviceInfo
+	{
+		public override Size PixelScreenSize => Host.Current.Screen;
+		public override Size ScaledScreenSize => Host.Current.Screen;
+		public override double ScalingFactor => 1;
+	}
+
 	/// <summary>One row of a ListView as the screen shows it.</summary>
 	sealed class Row
 	{
@@ -134,6 +154,7 @@ namespace PhoneHost
 			{
 				Device.PlatformServices = host;
 				Device.SetIdiom(TargetIdiom.Phone);
+				Device.Info = new PhoneInfo();
 				DependencyService.Register<SystemResources>();
 				DependencyService.Register<IGAService, Analytics>();
 				DependencyService.Register<IShareService, Share>();
@@ -365,7 +386,10 @@ namespace PhoneHost
 				top.SendAppearing();
 				changed = true;
 			}
-			app.MainPage.Layout(new Rectangle(0, 0, Screen.Width, Screen.Height));
+			// The platform makes a native view for each element before it is laid out.
+			foreach (var ve in All(top).OfType<VisualElement>())
+				ve.IsPlatformEnabled = true;
+			top.Layout(new Rectangle(0, 0, Screen.Width, Screen.Height));
 			top.ForceLayout();
 			foreach (var e in Visible(top))
 			{
@@ -384,6 +408,9 @@ namespace PhoneHost
 			}
 			return changed;
 		}
+
+		static IEnumerable<Element> All(Element e) =>
+			new[] { e }.Concat(((IElementController)e).LogicalChildren.ToList().SelectMany(All));
 
 		/// <summary>The visible elements under one, in tree order; lists are not entered.</summary>
 		static IEnumerable<Element> Visible(Element e)
@@ -492,7 +519,7 @@ namespace PhoneHost
 		public string GetMD5Hash(string input) => string.Concat(MD5.HashData(Encoding.UTF8.GetBytes(input)).Select(b => b.ToString("x2")));
 		public Color GetNamedColor(string name) => Color.Default;
 		public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => new HttpClient().GetStreamAsync(uri, cancellationToken);
-		public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("no isolated storage on this host");
+		public IIsolatedStorageFile GetUserStoreForApplication() => new Store();
 		public void OpenUriAction(Uri uri) => Console.WriteLine("[open] " + uri);
 		public void QuitApplication() => quit = true;
 
