@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using MovieLink.Services;
+using SQLite;
 
 namespace MovieLink.Tests
 {
@@ -75,6 +77,21 @@ namespace MovieLink.Tests
 
 		/// <summary>Finds the view by its text and runs a command on it: Do("tap", "SAVE").</summary>
 		public string Do(string verb, string view, string rest = "") => Do($"{verb} {Find(view)} {rest}");
+
+		/// <summary>Stores links in a new data folder before the app starts.</summary>
+		public static string Seed(params (string Name, string Link)[] links)
+		{
+			var data = Directory.CreateTempSubdirectory("movielink").FullName;
+			using (var db = Database(data))
+			{
+				db.CreateTable<RssLink>();
+				foreach (var link in links)
+					db.Insert(new RssLink { Name = link.Name, Link = link.Link });
+			}
+			return data;
+		}
+
+		public static SQLiteConnection Database(string data) => new SQLiteConnection(Path.Combine(data, "movielink.db3"));
 
 		public void Dispose()
 		{

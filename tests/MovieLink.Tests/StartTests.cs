@@ -1,6 +1,7 @@
+using System;
 using System.IO;
-using SQLite;
-using MovieLink.Services;
+using MovieLink.Start;
+using Xamarin.Forms;
 using Xunit;
 
 namespace MovieLink.Tests
@@ -10,18 +11,34 @@ namespace MovieLink.Tests
 		[Fact]
 		public void SavedLinksPageListsStoredLinksUpperCased()
 		{
-			var data = Directory.CreateTempSubdirectory("movielink").FullName;
-			using (var db = new SQLiteConnection(Path.Combine(data, "movielink.db3")))
-			{
-				db.CreateTable<RssLink>();
-				db.Insert(new RssLink { Name = "news feed", Link = "http://127.0.0.1:1/feed" });
-				db.Insert(new RssLink { Name = "Movies", Link = "http://127.0.0.1:2/feed" });
-			}
-			using var phone = new Phone(data);
+			using var phone = new Phone(Phone.Seed(("news feed", "http://127.0.0.1:1/feed"), ("Movies", "http://127.0.0.1:2/feed")));
 			Assert.Contains("[label] mPlayer", phone.Screen);
 			Assert.Contains("[row] NEWS FEED", phone.Screen);
 			Assert.Contains("[row] MOVIES", phone.Screen);
 			Assert.Contains("[image] icon_add", phone.Screen);
+		}
+
+		[Fact]
+		public void StartMessageAddsTheAdStripOnIOS()
+		{
+			using var phone = new Phone(ios: true);
+			Assert.Contains("[label] RSS Media Player", phone.Screen);
+			Assert.Contains("[ad strip]", phone.Screen);
+		}
+
+		[Fact]
+		public void UpdateVersionLinkOpensTheShareLink()
+		{
+			var output = new StringWriter();
+			Console.SetOut(output);
+			SQLiteFile.Folder = Directory.CreateTempSubdirectory("movielink").FullName;
+			PhoneHost.Host.Start(false, () =>
+			{
+				DependencyService.Register<ISQLite, SQLiteFile>();
+				return new App();
+			});
+			App.OpenUpdateVersionLink();
+			Assert.Contains("[open] " + App.AndroidShareLink, output.ToString());
 		}
 	}
 }

@@ -63,7 +63,9 @@ namespace MovieLink.Services
 					database.Update(item);
                     return item.ID;
                 } else {
-					return database.Insert(item);
+					// Insert gives the row count and sets the new ID on the item.
+					database.Insert(item);
+					return item.ID;
                 }
             }
         }

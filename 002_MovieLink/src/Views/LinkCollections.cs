@@ -63,9 +63,9 @@ namespace MovieLink.Views
 			MessagingCenter.Subscribe<LinkItem>(this, "AddNewLink", (link) => {
 				link.DeleteCommand = DeleteCommand;
 				links.Add(link);
-				// The item keeps Id 0 here, so deleting it before the page reloads passes 0 to
-				// DeleteItem.
-				AddLinkToDB(link);
+				// The item takes the stored Id, so deleting it before the page reloads deletes its
+				// record.
+				link.Id = AddLinkToDB(link);
 			});
 
 			// On iOS the ad banner is only added once this message arrives; each message adds
@@ -193,11 +193,11 @@ namespace MovieLink.Views
 			ShowLoading(false);
 		}
 
-		private void AddLinkToDB(LinkItem item)
+		private int AddLinkToDB(LinkItem item)
 		{
 			//Update to DB
 			MovieDatabase db = new MovieDatabase();
-			db.SaveItem(new RssLink()
+			return db.SaveItem(new RssLink()
 			{
 				ID = 0,
 				Name = item.Name,
