@@ -1,0 +1,57 @@
+/*
+ * Binds the data of one push message, read from the extras Bundle the message arrived with. The
+ * notification factory receives it in Notify and hands it to its callbacks.
+ */
+using System;
+using Android.Runtime;
+
+namespace Com.Solnetra.Notification
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.solnetra.notification']/class[@name='PushData']"
+	[global::Android.Runtime.Register ("com/solnetra/notification/PushData", DoNotGenerateAcw=true)]
+	public partial class PushData : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/solnetra/notification/PushData", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (PushData); }
+		}
+
+		protected PushData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_ctor_Landroid_os_Bundle_;
+		[Register (".ctor", "(Landroid/os/Bundle;)V", "")]
+		public unsafe PushData (global::Android.OS.Bundle p0)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () != typeof (PushData)) {
+				SetHandle (
+						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroid/os/Bundle;)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(Landroid/os/Bundle;)V", __args);
+				return;
+			}
+
+			if (id_ctor_Landroid_os_Bundle_ == IntPtr.Zero)
+				id_ctor_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/os/Bundle;)V");
+			SetHandle (
+					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_os_Bundle_, __args),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_os_Bundle_, __args);
+		}
+	}
+}
