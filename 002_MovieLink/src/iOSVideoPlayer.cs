@@ -49,6 +49,8 @@ namespace MovieLink
         private double currentSeekMovie;
         private bool stopTimerCheckShowAds;
         private int timerCheckShowAdsValue;
+        // Only the newest ad timer counts, so starting it again does not make the ads come sooner.
+        private int timerCheckShowAdsRun;
         private bool adShowned;
         private bool bUserClickedBackButton;
 
@@ -703,10 +705,11 @@ namespace MovieLink
         {
             this.stopTimerCheckShowAds = false;
             this.timerCheckShowAdsValue = 0;
+            var run = ++this.timerCheckShowAdsRun;
 
             Device.StartTimer(TimeSpan.FromSeconds(1), () =>
             {
-                if (this.stopTimerCheckShowAds)
+                if (this.stopTimerCheckShowAds || run != this.timerCheckShowAdsRun)
                 {
                     return false;
                 }

@@ -28,8 +28,9 @@ namespace Stubs
 			public string Year { get; set; }
 			public List<Site> Sites { get; set; }
 		}
-		// A broken site lists its episodes but has no media behind them.
-		public class Site { public string Name { get; set; } public bool Broken { get; set; } public List<string> Episodes { get; set; } }
+		// A broken site lists its episodes but has no media behind them; a site with Media keeps its
+		// media on that outside host.
+		public class Site { public string Name { get; set; } public bool Broken { get; set; } public string Media { get; set; } public List<string> Episodes { get; set; } }
 
 		// A 1x1 PNG for thumbnails.
 		static readonly byte[] Thumb = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
@@ -117,7 +118,7 @@ namespace Stubs
 					var (video, site, ep) = Find(q["video"], q["site"], q["ep"]);
 					body = ep == null ? new { Status = "NotFound", Link = (string)null }
 						: site.Broken ? new { Status = "Unavailable", Link = (string)null }
-						: new { Status = "Success", Link = root + "/media/" + video.Id + "-" + q["site"] + "-" + q["ep"] + ".mp4" };
+						: new { Status = "Success", Link = (site.Media ?? root + "/media/") + video.Id + "-" + q["site"] + "-" + q["ep"] + ".mp4" };
 				}
 				else if (path.StartsWith("/media/") && path.EndsWith(".mp4"))
 				{

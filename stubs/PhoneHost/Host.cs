@@ -161,6 +161,7 @@ namespace PhoneHost
 				DependencyService.Register<IAdmobInterstitial, Interstitial>();
 				MessagingCenter.Subscribe<Page, AlertArguments>(host, Page.AlertSignalName, (p, a) => host.alert = a);
 				MessagingCenter.Subscribe<Page, ActionSheetArguments>(host, Page.ActionSheetSignalName, (p, a) => host.sheet = a);
+				MessagingCenter.Subscribe<string>(host, "OnMovieSetFullScreen", mode => Console.WriteLine(mode == "FullScreen" ? "[screen] full screen" : "[screen] normal"));
 				host.app = makeApp();
 				host.app.SendStart();
 			});

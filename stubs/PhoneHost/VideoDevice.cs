@@ -85,6 +85,7 @@ namespace PhoneHost
 					return;
 			}
 			state = action;
+			Console.WriteLine($"[player] {action} at {new VideoData { At = at }.ToValueString().Split('/')[0]}");
 			Report();
 		}
 

@@ -16,8 +16,7 @@ namespace MovieLink.CustomViews
         Picker picker; 
 
         /// <summary>
-        /// Kept in step with the picker only after a selection change event; until then it is 0,
-        /// not the constructor's selectedIndex.
+        /// Starts at the constructor's selectedIndex and follows the picker's selection changes.
         /// </summary>
         public int SelectedIndex { get; set; }
 
@@ -72,6 +71,7 @@ namespace MovieLink.CustomViews
             // This runs before the handler is attached, so the first selection never raises
             // PickerSelectedIndexChanged.
             picker.SelectedIndex = selectedIndex;
+            SelectedIndex = picker.SelectedIndex;
 
             AbsoluteLayout.SetLayoutFlags(picker, AbsoluteLayoutFlags.None);
             // One point inset on each side from the background image, so its edge shows around the
