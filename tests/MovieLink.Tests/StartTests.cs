@@ -12,6 +12,7 @@ namespace MovieLink.Tests
 		public void SavedLinksPageListsStoredLinksUpperCased()
 		{
 			using var phone = new Phone(Phone.Seed(("news feed", "http://127.0.0.1:1/feed"), ("Movies", "http://127.0.0.1:2/feed")));
+			Assert.Contains("[analytics] page: MainPage - Link Collections", phone.Screen);
 			Assert.Contains("[label] mPlayer", phone.Screen);
 			Assert.Contains("[row] NEWS FEED", phone.Screen);
 			Assert.Contains("[row] MOVIES", phone.Screen);
