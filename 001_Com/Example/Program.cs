@@ -29,6 +29,9 @@ Show ("from Play services", Places.PlayServicesPrediction ("ChIJ-city-hall", "Ci
 var mine = new MyPrediction ("own-1", "Harbour Cafe", "Pier 3, Springfield");
 Show ("own, as C# sees it", mine);
 Console.WriteLine ($"own, as Java sees it: description=\"{Places.JavaGetString (mine, "getDescription")}\" placeId={Places.JavaGetString (mine, "getPlaceId")} primary=\"{Places.JavaGetText (mine, "getPrimaryText")}\" matched=[{string.Join (",", Places.JavaGetList (mine, "getMatchedSubstrings").Select (m => $"{Places.JavaGetInt (m, "getOffset")}+{Places.JavaGetInt (m, "getLength")}"))}]");
+PushExample.Run ();
+
+Beacons.Run (context);
 
 static void Show (string what, IAutocompletePrediction p) =>
 	Console.WriteLine ($"{what}: \"{p.Description}\" placeId={p.PlaceId} types=[{string.Join (",", p.PlaceTypes.Select (t => t.IntValue ()))}]"

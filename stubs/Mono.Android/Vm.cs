@@ -245,7 +245,7 @@ public static class Jvm
 		var reg = t.GetCustomAttribute<RegisterAttribute> (false);
 		if (reg is { DoNotGenerateAcw: true })
 			return FindClass (reg.Name);
-		var name = reg?.Name ?? ("crc64" + ((uint) StableHash (t.Namespace ?? "")).ToString ("x8") + "/" + t.Name.Replace ('`', '_'));
+		var name = reg?.Name ?? ("crc64" + ((uint) StableHash (t.Namespace ?? "")).ToString ("x8") + "/" + JavaName (t));
 		lock (classes) {
 			if (classes.TryGetValue (name, out var c))
 				return c;
@@ -258,6 +258,9 @@ public static class Jvm
 	}
 
 	static int StableHash (string s) => s.Aggregate (17, (h, ch) => h * 31 + ch);
+
+	// A nested type is named after its declaring types too (Outer_Inner), so nested types of one name in different classes stay apart.
+	static string JavaName (Type t) => (t.DeclaringType == null ? "" : JavaName (t.DeclaringType) + "_") + t.Name.Replace ('`', '_');
 
 	// ---- objects ----
 	/// <summary>A new, not yet constructed object of the class (the Java-side implementation nearest up its superclasses).</summary>

@@ -1,5 +1,5 @@
 /*
- * Binds the data of one push message, read from the extras Bundle the message arrived with. The
+ * Binds the data of one push message (its title, message and sound), read from the extras Bundle the message arrived with. The
  * notification factory receives it in Notify and hands it to its callbacks.
  */
 using System;
@@ -52,6 +52,39 @@ namespace Com.Solnetra.Notification
 					global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_os_Bundle_, __args),
 					JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_os_Bundle_, __args);
+		}
+
+		static IntPtr id_getTitle;
+		public unsafe string Title {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.solnetra.notification']/class[@name='PushData']/method[@name='getTitle' and count(parameter)=0]"
+			[Register ("getTitle", "()Ljava/lang/String;", "")]
+			get {
+				if (id_getTitle == IntPtr.Zero)
+					id_getTitle = JNIEnv.GetMethodID (class_ref, "getTitle", "()Ljava/lang/String;");
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getTitle), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr id_getMessage;
+		public unsafe string Message {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.solnetra.notification']/class[@name='PushData']/method[@name='getMessage' and count(parameter)=0]"
+			[Register ("getMessage", "()Ljava/lang/String;", "")]
+			get {
+				if (id_getMessage == IntPtr.Zero)
+					id_getMessage = JNIEnv.GetMethodID (class_ref, "getMessage", "()Ljava/lang/String;");
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getMessage), JniHandleOwnership.TransferLocalRef);
+			}
+		}
+
+		static IntPtr id_getSound;
+		public unsafe string Sound {
+			// Metadata.xml XPath method reference: path="/api/package[@name='com.solnetra.notification']/class[@name='PushData']/method[@name='getSound' and count(parameter)=0]"
+			[Register ("getSound", "()Ljava/lang/String;", "")]
+			get {
+				if (id_getSound == IntPtr.Zero)
+					id_getSound = JNIEnv.GetMethodID (class_ref, "getSound", "()Ljava/lang/String;");
+				return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getSound), JniHandleOwnership.TransferLocalRef);
+			}
 		}
 	}
 }

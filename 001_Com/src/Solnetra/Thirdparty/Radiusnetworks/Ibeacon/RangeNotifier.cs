@@ -13,7 +13,7 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon
 	[global::Android.Runtime.Register ("com/solnetra/thirdparty/radiusnetworks/ibeacon/RangeNotifier", DoNotGenerateAcw=true)]
 	public interface IRangeNotifier : IJavaObject {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.solnetra.thirdparty.radiusnetworks.ibeacon']/interface[@name='RangeNotifier']/method[@name='didRangeBeaconsInRegion' and count(parameter)=2 and parameter[1][@type='java.util.Collection<com.solnetra.thirdparty.radiusnetworks.ibeacon.IBeacon>'] and parameter[2][@type='com.solnetra.thirdparty.radiusnetworks.ibeacon.Region']]"
-		[global::Android.Runtime.Register ("didRangeBeaconsInRegion", "(Ljava/util/Collection;Lcom/solnetra/thirdparty/radiusnetworks/ibeacon/Region;)V", "GetDidRangeBeaconsInRegion_Ljava_util_Collection_Lcom_solnetra_thirdparty_radiusnetworks_ibeacon_Region_Handler")]
+		[global::Android.Runtime.Register ("didRangeBeaconsInRegion", "(Ljava/util/Collection;Lcom/solnetra/thirdparty/radiusnetworks/ibeacon/Region;)V", "GetDidRangeBeaconsInRegion_Ljava_util_Collection_Lcom_solnetra_thirdparty_radiusnetworks_ibeacon_Region_Handler:Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.IRangeNotifierInvoker, EltaTra")]
 		void DidRangeBeaconsInRegion (global::System.Collections.Generic.ICollection<global::Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.IBeacon> p0, global::Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Region p1);
 
 	}
