@@ -86,6 +86,9 @@ namespace MovieLink
         {
             if (!b)
             {
+                // Marks that the app is about to go to the background for the ad, so the "Resume"
+                // message resumes playback instead of showing the play button.
+                isShowingAds = true;
                 try
                 {
                     currentSeekMovie = player.VideoPlayer.Info.At;
@@ -97,9 +100,6 @@ namespace MovieLink
             }
             else
             {
-                // Marks that the app is about to go to the background for the ad, so the "Resume"
-                // message resumes playback instead of showing the play button.
-                isShowingAds = true;
                 player.VideoPlayer.Seek = currentSeekMovie;
                 player.VideoPlayer.State = VideoState.PLAY;
             }
@@ -577,6 +577,7 @@ namespace MovieLink
             }
             catch (Exception ex)
             {
+                DisplayAlert(App.AppName, "There is a problem when load this movie link. Please choose another movie link.", "OK");
             }
 		}
 
@@ -609,30 +610,34 @@ namespace MovieLink
         {
             base.OnAppearing();
             wvDescription.IsVisible = true;
-            player.VideoPlayer.PropertyChanged += (sender, e) => {
-                if (e.PropertyName == MyVideoPlayer.StateProperty.PropertyName)
-                {
-                    VideoState state = player.VideoPlayer.State;
-                    switch (state)
-                    {
-                        // A finished episode moves on to the next one; after the last,
-                        // GoToNextMovie does nothing.
-                        case VideoState.ENDED:
-                            GoToNextMovie();
-                            break;
-                        case VideoState.PLAY:
-                        case VideoState.PAUSE:
-                            break;
-                        default:
-                            break;
-                    }
+            // Removed in OnDisappearing, so a page shown again watches the player once.
+            player.VideoPlayer.PropertyChanged += VideoPlayer_PropertyChanged;
+        }
 
-                }
-                else if (e.PropertyName == MyVideoPlayer.InfoProperty.PropertyName)
+        void VideoPlayer_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == MyVideoPlayer.StateProperty.PropertyName)
+            {
+                VideoState state = player.VideoPlayer.State;
+                switch (state)
                 {
-                    
+                    // A finished episode moves on to the next one; after the last,
+                    // GoToNextMovie does nothing.
+                    case VideoState.ENDED:
+                        GoToNextMovie();
+                        break;
+                    case VideoState.PLAY:
+                    case VideoState.PAUSE:
+                        break;
+                    default:
+                        break;
                 }
-            };
+
+            }
+            else if (e.PropertyName == MyVideoPlayer.InfoProperty.PropertyName)
+            {
+                
+            }
         }
 
         /// <summary>
@@ -703,7 +708,7 @@ namespace MovieLink
             // Math.Max keeps the page from shrinking below the screen size when fewer pixels are
             // allocated, for example while the keyboard or system bars take space.
             var deviceWidth = Math.Max(width, App.ScreenSize.Width);
-            var deviceHeight = Math.Max(width, App.ScreenSize.Height);
+            var deviceHeight = Math.Max(height, App.ScreenSize.Height);
             var isPortrait = deviceWidth < deviceHeight;
             player.VideoPlayer.ContentHeight = isPortrait ? 200 : deviceHeight;
             player.VideoPlayer.ContentWidth = deviceWidth;
@@ -728,12 +733,27 @@ namespace MovieLink
 		}
 
         /// <summary>
+        /// A page taken off the navigation stack has no parent; it stops listening to the app's
+        /// messages, so a closed page no longer drives its player.
+        /// </summary>
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            if (Parent == null)
+            {
+                MessagingCenter.Unsubscribe<String>(this, "OnAppStateChanged");
+                MessagingCenter.Unsubscribe<String>(this, "OnUserClickBackFromFullScreen");
+            }
+        }
+
+        /// <summary>
         /// Stops the ad timer and the video, and leaves full screen so App.IsFullScreenMode is not
         /// left set after the page closes.
         /// </summary>
         protected override void OnDisappearing()
 		{
             stopTimerCheckShowAds = true;
+            player.VideoPlayer.PropertyChanged -= VideoPlayer_PropertyChanged;
 			if (player!=null && player.VideoPlayer.PlayerAction == VideoState.PLAY) {
 				player.VideoPlayer.PlayerAction = VideoState.STOP;
 			}

@@ -42,7 +42,7 @@ namespace MovieLink
         StackLayout layoutActionPanel;
 
         RelativeLayout relativeLayout;
-        Constraint layoutActionPanelYConstraint;
+        double layoutActionPanelY;
         private bool isUpdatingSiteLink = false;
         private bool isShowingAds = false;
 
@@ -102,7 +102,7 @@ namespace MovieLink
         {
             App.CurrentPage = "iOSVideoPage";
             App.IsFullScreenMode = false;
-            GASConnect.Track_App_Page("Android Movie Player");
+            GASConnect.Track_App_Page("iOS Movie Player");
 
             this.videoData = video;
 
@@ -351,10 +351,10 @@ namespace MovieLink
                 }),
                 Constraint.Constant(50));
 
-            layoutActionPanelYConstraint = Constraint.Constant(Device.Idiom == TargetIdiom.Tablet ? 410 : 210);
+            layoutActionPanelY = Device.Idiom == TargetIdiom.Tablet ? 410 : 210;
             relativeLayout.Children.Add(layoutActionPanel,
                     Constraint.Constant(0),
-                    Constraint.Constant(Device.Idiom == TargetIdiom.Tablet ? 410 : 210),
+                    Constraint.RelativeToParent((parent) => layoutActionPanelY),
                     Constraint.RelativeToParent((parent) =>
                     {
                         return parent.Width;
@@ -468,7 +468,7 @@ namespace MovieLink
             layoutActionPanel.IsVisible = false;
             if (b)
             {
-                layoutActionPanelYConstraint = Constraint.Constant(0);
+                layoutActionPanelY = 0;
                 relativeLayout.ForceLayout();
             }
 
@@ -490,7 +490,7 @@ namespace MovieLink
                         player.VideoPlayer.PlayerAction = VideoState.PAUSE;
                         imgPlayButton.IsVisible = true;
                         imgResumeButton.IsVisible = true;
-                        imgPauseButton.IsVisible = true;
+                        imgPauseButton.IsVisible = false;
                         isMovingEnded = false;
                         lblTimer.Text = "";
                     }
@@ -569,7 +569,7 @@ namespace MovieLink
             }
             catch (Exception ex)
             {
-
+                DisplayAlert(App.AppName, "There is a problem when load this movie link. Please choose another movie link.", "OK");
             }
         }
 
@@ -583,6 +583,8 @@ namespace MovieLink
                 var site = videoData.Sites[picker.SelectedIndex];
                 linkPicker.UpdatePicker(site.Episodes.Select(i => i.Name).ToList());
                 isUpdatingSiteLink = false;
+                // The rebuilt list selects the last episode, the one loaded below.
+                selectedIndexLink = site.Episodes.Count - 1;
                 LoadRealLink(site.Episodes.Last().Link, true);
             }
             catch (Exception ex)
@@ -646,7 +648,7 @@ namespace MovieLink
         {
             double currentHeight = Device.Idiom == TargetIdiom.Tablet ? 400 : 200;
             double w = Math.Max(width, App.ScreenSize.Width);
-            double h = Math.Max(width, App.ScreenSize.Height);
+            double h = Math.Max(height, App.ScreenSize.Height);
 
             bool b = w < h;
 
@@ -664,7 +666,7 @@ namespace MovieLink
             player.VideoPlayer.Orientation = MovieLink.Controls.MyVideoPlayer.ScreenOrientation.PORTRAIT;
             player.VideoPlayer.OrientationChanged();
 
-            layoutActionPanelYConstraint = Constraint.Constant(b ? currentHeight : height - 60);
+            layoutActionPanelY = b ? currentHeight : height - 60;
             base.OnSizeAllocated(w, h);
         }
 
@@ -673,6 +675,22 @@ namespace MovieLink
             loadingIndicator.IsEnabled = b;
             loadingIndicator.IsVisible = b;
             loadingIndicator.IsRunning = b;
+        }
+
+        /// <summary>
+        /// A page taken off the navigation stack has no parent; it stops listening to the app's
+        /// messages, so a closed page no longer drives its player.
+        /// </summary>
+        protected override void OnParentSet()
+        {
+            base.OnParentSet();
+            if (Parent == null)
+            {
+                MessagingCenter.Unsubscribe<string>(this, "OnAppStateChanged");
+                MessagingCenter.Unsubscribe<string>(this, "OnUserClickBackFromFullScreen");
+                MessagingCenter.Unsubscribe<VideoData>(this, "AVPlayerItemData");
+                MessagingCenter.Unsubscribe<VideoData>(this, "AVPlayerItemDataEnd");
+            }
         }
 
         protected override void OnDisappearing()
@@ -719,7 +737,7 @@ namespace MovieLink
                     if (this.timerCheckShowAdsValue > 20 * 60)
                     {
                         this.timerCheckShowAdsValue = 0;
-                        DependencyService.Get<Services.IAdmobInterstitial>().Show(App.AndroidFullScreenAdmobId, PauseCommand, PlayCommand, FailedToLoadCommand);
+                        DependencyService.Get<Services.IAdmobInterstitial>().Show(App.iOSFullScreenAdmobId, PauseCommand, PlayCommand, FailedToLoadCommand);
                     }
 
                     return true;

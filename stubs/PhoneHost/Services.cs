@@ -1,9 +1,11 @@
 // Stand-ins for the phone's analytics, share and interstitial ad services: each prints what it was
-// asked to do; the ad is shown, then closed, at once.
+// asked to do; the ad is shown, then closed, at once. On Android the ad is an activity of its own,
+// so the app sleeps behind it and resumes before the ad reports that it closed.
 using System;
 using System.Windows.Input;
 using MovieLink;
 using MovieLink.Services;
+using Xamarin.Forms;
 
 namespace PhoneHost
 {
@@ -27,6 +29,11 @@ namespace PhoneHost
 		{
 			Console.WriteLine("[ad] interstitial shown: " + adUnit);
 			onAdShownCommand.Execute(null);
+			if (Device.RuntimePlatform == Device.Android)
+			{
+				Application.Current.SendSleep();
+				Application.Current.SendResume();
+			}
 			Console.WriteLine("[ad] interstitial closed");
 			onAdClosedCommand.Execute(null);
 		}

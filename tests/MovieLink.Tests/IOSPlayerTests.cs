@@ -38,6 +38,7 @@ namespace MovieLink.Tests
 			Assert.Contains("/media/a02-0-2.mp4", phone.Do("wait 4"));
 			phone.Do("pick", "[picker] Server", "Server 2");
 			Assert.Contains("[picker] Episode: Episode 1 | *Episode 2*", phone.Screen);
+			Assert.Contains("/media/a02-1-0.mp4", phone.Do("tap", "icon_prev"));
 		}
 
 		[Fact]
@@ -52,6 +53,7 @@ namespace MovieLink.Tests
 			Assert.Contains("[player] PAUSE", phone.Screen);
 			Assert.Contains("[player] STOP", phone.Do("tap", "icon_back"));
 			Assert.Contains("== VideoLists ==", phone.Screen);
+			Assert.DoesNotContain("[screen]", phone.Do("sleep"));
 		}
 
 		[Fact]

@@ -81,12 +81,16 @@ namespace MovieLink.Tests
 		{
 			using var feed = FeedServer.Start(0);
 			using var phone = Open(feed, "Wild River", env: "PLAYER_MEDIA_SECONDS=3");
+			// Shown again after App info, the page still moves one episode on.
+			phone.Do("tap", "icon_info");
+			phone.Do("back");
 			phone.Do("tap", "[player]");
+			phone.Do("tap", "icon_prev");
 			phone.Do("tap", "icon_prev");
 			phone.Do("tap", "icon_play");
 			phone.Do("wait 4");
-			Assert.Contains("[picker] Episode: Episode 1 | Episode 2 | *Episode 3*", phone.Screen);
-			Assert.Contains("[player] PAUSE 00:00/00:03 http://127.0.0.1:" + feed.Port + "/media/a02-0-2.mp4", phone.Screen);
+			Assert.Contains("[picker] Episode: Episode 1 | *Episode 2* | Episode 3", phone.Screen);
+			Assert.Contains("[player] PAUSE 00:00/00:03 http://127.0.0.1:" + feed.Port + "/media/a02-0-1.mp4", phone.Screen);
 		}
 
 		[Fact]
@@ -100,12 +104,15 @@ namespace MovieLink.Tests
 			Assert.DoesNotContain("icon_next", phone.Screen);
 			phone.Do("tap", "[player]");
 			Assert.Contains("[screen] normal", phone.Do("tap", "icon_fullscreen_exit"));
+			phone.Do("tap", "icon_play");
 			phone.Do("tap", "[player]");
 			phone.Do("tap", "icon_fullscreen");
-			phone.Do("tap", "icon_play");
 			var output = phone.Do("back");
 			Assert.Contains("[player] STOP", output);
 			Assert.Contains("[screen] normal", output);
+			// The closed page no longer hears the app sleep and resume.
+			Assert.DoesNotContain("[screen]", phone.Do("sleep"));
+			Assert.DoesNotContain("[screen]", phone.Do("resume"));
 		}
 
 		[Fact]
@@ -117,12 +124,9 @@ namespace MovieLink.Tests
 			phone.Do("wait 5");
 			phone.Do("sleep");
 			Assert.Contains("[player] PAUSE 00:05/01:30", phone.Screen);
-			// The first resume after the interstitial goes on playing.
 			phone.Do("resume");
 			phone.Do("wait 2");
-			phone.Do("sleep");
-			phone.Do("resume");
-			Assert.Contains("[player] PAUSE 00:07/01:30", phone.Screen);
+			Assert.Contains("[player] PAUSE 00:05/01:30", phone.Screen);
 			Assert.Contains("icon_play", phone.Screen);
 		}
 	}
