@@ -62,14 +62,6 @@ namespace MovieLink.CustomViews
 				}
 			) ;
 
-			Children.Add (new StackLayout {
-				Children =
-				{
-					lblName,
-					txtName,
-				}
-			});
-
 			lblLink = new Label {
 				Text = "Link",
 				HorizontalOptions = LayoutOptions.Start,
@@ -85,6 +77,14 @@ namespace MovieLink.CustomViews
 				Placeholder = "Link"
 			};
 
+			Children.Add (new StackLayout {
+				Children =
+				{
+					lblLink,
+					txtLink,
+				}
+			});
+
 			btnSave = new Button {
 				HorizontalOptions = LayoutOptions.CenterAndExpand,
 				Text = "Save",
@@ -96,6 +96,15 @@ namespace MovieLink.CustomViews
 				Text = "Cancel"
 			};
 			btnCancel.Clicked += HandleTapOnCancel;
+
+			Children.Add (new StackLayout {
+				Orientation = StackOrientation.Horizontal,
+				Children =
+				{
+					btnSave,
+					btnCancel,
+				}
+			});
 		}
 
 		/// <summary>

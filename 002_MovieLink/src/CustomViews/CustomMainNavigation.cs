@@ -35,8 +35,8 @@ namespace MovieLink.CustomViews
 		Label title;
 
 		/// <summary>
-		/// The three flags are accepted but never read, so every instance looks the same: title and
-		/// info button only.
+		/// The back and search flags add those buttons beside the title and info button; the share
+		/// flag is not read.
 		/// </summary>
 		public CustomMainNavigation(bool showBackFunction,bool showShareFunction,bool showSearchFunction)
 		{
@@ -80,9 +80,8 @@ namespace MovieLink.CustomViews
 			};	
 
 			AbsoluteLayout.SetLayoutFlags(menuLayout, AbsoluteLayoutFlags.None);
-			// This x of 40 matches the title's x, so the info button is drawn over the left end of
-			// the title.
-			AbsoluteLayout.SetLayoutBounds(menuLayout, new Rectangle(40, 0, 64, 64));
+			// The info button sits at the right edge, clear of the title.
+			AbsoluteLayout.SetLayoutBounds(menuLayout, new Rectangle(App.ScreenSize.Width - 64, 0, 64, 64));
 			TapGestureRecognizer tappedOnMenu = new TapGestureRecognizer();
 			tappedOnMenu.Tapped += HandleTappedOnMenu;
 			menuLayout.GestureRecognizers.Add(tappedOnMenu);
@@ -132,8 +131,7 @@ namespace MovieLink.CustomViews
             tappedOnBack.Tapped += (s, e) =>{this.Navigation.PopAsync();};
 			backLayout.GestureRecognizers.Add(tappedOnBack);
                   
-            // Only the title and info button are added here; the search and back layouts are built
-            // but not attached.
+            // The title and info button are always added; search and back as the flags ask.
             AbsoluteLayout layout = new AbsoluteLayout();
 			layout.WidthRequest = App.ScreenSize.Width;
 			layout.HeightRequest = 64;
@@ -141,6 +139,10 @@ namespace MovieLink.CustomViews
 			layout.VerticalOptions = LayoutOptions.Fill;
 			layout.Children.Add(title);
 			layout.Children.Add(menuLayout);
+			if (showSearchFunction)
+				layout.Children.Add(searchLayout);
+			if (showBackFunction)
+				layout.Children.Add(backLayout);
 
 			this.Children.Add(layout);
 		}

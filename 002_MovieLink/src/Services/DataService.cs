@@ -2,7 +2,8 @@
  * Fetches a URL's body as text and deserializes it with Json.NET into a video list, a category
  * list or one playable link. All three methods follow the same contract. Any failure, whether
  * network, HTTP status or malformed JSON, is caught and returned as null, and so is a blank body.
- * Callers must therefore check for null instead of catching exceptions.
+ * Callers must therefore check for null instead of catching exceptions. Each request has its own
+ * HttpClient, disposed when the request ends, so no connection or handler is left behind.
  */
 using System;
 using System.Net.Http;
@@ -19,7 +20,11 @@ namespace MovieLink.Services
 		{
 			try
 			{
-				string responseContent = await new HttpClient().GetStringAsync(url);
+				string responseContent;
+				using (var client = new HttpClient())
+				{
+					responseContent = await client.GetStringAsync(url);
+				}
 
 				var strResult = responseContent;
 
@@ -41,7 +46,11 @@ namespace MovieLink.Services
 		{
 			try
 			{
-				string responseContent = await new HttpClient().GetStringAsync(url);
+				string responseContent;
+				using (var client = new HttpClient())
+				{
+					responseContent = await client.GetStringAsync(url);
+				}
 
 				var strResult = responseContent;
 
@@ -61,7 +70,11 @@ namespace MovieLink.Services
 		{
 			try 
 			{
-				string responseContent = await new HttpClient().GetStringAsync(url);
+				string responseContent;
+				using (var client = new HttpClient())
+				{
+					responseContent = await client.GetStringAsync(url);
+				}
 
 				var strResult = responseContent;
 

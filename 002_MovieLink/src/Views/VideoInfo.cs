@@ -16,7 +16,7 @@ namespace MovieLink.Views
 	public class VideoInfo : StackLayout
 	{
 		private Image image;
-		private AbsoluteLayout info;
+		private StackLayout info;
 
 		/// <summary>
 		/// The constructor.
@@ -44,7 +44,7 @@ namespace MovieLink.Views
 			AbsoluteLayout.SetLayoutBounds (image, new Rectangle (0, 0, 100, 100));
 
 			var leftStack = new StackLayout {
-				WidthRequest = width,
+				WidthRequest = 100,
 				HeightRequest = height,
 				Padding = 0,
 				Children = {
@@ -56,8 +56,8 @@ namespace MovieLink.Views
 				}
 			};
 
-			// AbsoluteLayout
-			info = new AbsoluteLayout {
+			// The three labels stack top to bottom.
+			info = new StackLayout {
 				Padding = new Thickness(0, 0, 0, 0),
 				Children = {
 					new Label {

@@ -223,12 +223,15 @@ namespace MovieLink.Views
 			if (!loadingIndicator.IsRunning)
 			{
 				ShowLoading(true);
-				// Example: pageIndex 2, pageSize 10, searchKey "abc" appends
-				// "&pageIndex=2&pageSize=10&searchKey=abc" to the category link, so the link must
-				// already have a query string. The key is not escaped.
-				var result = await DataService.GetVideos(categoryItem.Link + "&pageIndex=" + PageIndex + "&pageSize=" + PageSize + "&searchKey=" + SearchKey);
-				// A null result adds nothing; the page number stays raised.
-				if (result != null)
+				int page = PageIndex;
+				string key = SearchKey;
+				// Example: pageIndex 2, pageSize 10, searchKey "a b" appends
+				// "&pageIndex=2&pageSize=10&searchKey=a%20b" to the category link, so the link must
+				// already have a query string.
+				var result = await DataService.GetVideos(categoryItem.Link + "&pageIndex=" + PageIndex + "&pageSize=" + PageSize + "&searchKey=" + Uri.EscapeDataString(SearchKey));
+				// A null result adds nothing; the page number stays raised. A search or cancel made
+				// while the request ran drops its result and loads the new state instead.
+				if (result != null && page == PageIndex && key == SearchKey)
 				{
 					foreach (var item in result)
 					{
@@ -236,6 +239,10 @@ namespace MovieLink.Views
 					}
 				}
 				ShowLoading(false);
+				if (page != PageIndex || key != SearchKey)
+				{
+					LoadData();
+				}
 			}
 		}
 
