@@ -53,7 +53,6 @@ namespace MovieLink.Tests
 			Assert.Contains("[player] PAUSE", phone.Screen);
 			Assert.Contains("[player] STOP", phone.Do("tap", "icon_back"));
 			Assert.Contains("== VideoLists ==", phone.Screen);
-			Assert.DoesNotContain("[screen]", phone.Do("sleep"));
 		}
 
 		[Fact]

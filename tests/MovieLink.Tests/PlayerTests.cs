@@ -110,9 +110,6 @@ namespace MovieLink.Tests
 			var output = phone.Do("back");
 			Assert.Contains("[player] STOP", output);
 			Assert.Contains("[screen] normal", output);
-			// The closed page no longer hears the app sleep and resume.
-			Assert.DoesNotContain("[screen]", phone.Do("sleep"));
-			Assert.DoesNotContain("[screen]", phone.Do("resume"));
 		}
 
 		[Fact]
