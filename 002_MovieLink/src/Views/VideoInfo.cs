@@ -27,7 +27,6 @@ namespace MovieLink.Views
 			Spacing = 5;
 			Orientation = StackOrientation.Horizontal;
 
-			double width = App.ScreenSize.Width;
 			double height = 120;
 
 			// Image

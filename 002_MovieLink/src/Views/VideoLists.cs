@@ -228,7 +228,7 @@ namespace MovieLink.Views
 				// Example: pageIndex 2, pageSize 10, searchKey "a b" appends
 				// "&pageIndex=2&pageSize=10&searchKey=a%20b" to the category link, so the link must
 				// already have a query string.
-				var result = await DataService.GetVideos(categoryItem.Link + "&pageIndex=" + PageIndex + "&pageSize=" + PageSize + "&searchKey=" + Uri.EscapeDataString(SearchKey));
+				var result = await DataService.GetVideos(categoryItem.Link + "&pageIndex=" + page + "&pageSize=" + PageSize + "&searchKey=" + Uri.EscapeDataString(key));
 				// A null result adds nothing; the page number stays raised. A search or cancel made
 				// while the request ran drops its result and loads the new state instead.
 				if (result != null && page == PageIndex && key == SearchKey)
