@@ -26,15 +26,13 @@ namespace MovieLink.Services
 					responseContent = await client.GetStringAsync(url);
 				}
 
-				var strResult = responseContent;
-
 				// A whitespace-only body is treated as no data and is never passed to the
 				// deserializer.
-				if (string.IsNullOrWhiteSpace (strResult))
+				if (string.IsNullOrWhiteSpace (responseContent))
 				{
 					return null;
 				}
-				return JsonConvert.DeserializeObject<VideoLink[]>(strResult);
+				return JsonConvert.DeserializeObject<VideoLink[]>(responseContent);
 			}
 			catch
 			{
@@ -52,13 +50,11 @@ namespace MovieLink.Services
 					responseContent = await client.GetStringAsync(url);
 				}
 
-				var strResult = responseContent;
-
-				if (string.IsNullOrWhiteSpace (strResult))
+				if (string.IsNullOrWhiteSpace (responseContent))
 				{
 					return null;
 				}
-				return JsonConvert.DeserializeObject<CategoryItem[]>(strResult);
+				return JsonConvert.DeserializeObject<CategoryItem[]>(responseContent);
 			}
 			catch
 			{
@@ -76,13 +72,11 @@ namespace MovieLink.Services
 					responseContent = await client.GetStringAsync(url);
 				}
 
-				var strResult = responseContent;
-
-				if (string.IsNullOrWhiteSpace (strResult))
+				if (string.IsNullOrWhiteSpace (responseContent))
 				{
 					return null;
 				}
-				return JsonConvert.DeserializeObject<ResultLink>(strResult);
+				return JsonConvert.DeserializeObject<ResultLink>(responseContent);
 			}
 			catch(Exception)
 			{
