@@ -121,9 +121,9 @@ namespace MovieLink
             {
                 if (action == "Sleep")
                 {
-                    if (player.VideoPlayer.PlayerAction == MovieLink.Models.VideoState.PLAY)
+                    if (player.VideoPlayer.PlayerAction == VideoState.PLAY)
                     {
-                        player.VideoPlayer.PlayerAction = MovieLink.Models.VideoState.PAUSE;
+                        player.VideoPlayer.PlayerAction = VideoState.PAUSE;
                     }
                     isShowingAds = false;
                     ShowFullScreen(false);
@@ -132,9 +132,9 @@ namespace MovieLink
                 {
                     if (isShowingAds)
                     {
-                        if (player.VideoPlayer.PlayerAction == MovieLink.Models.VideoState.PAUSE)
+                        if (player.VideoPlayer.PlayerAction == VideoState.PAUSE)
                         {
-                            player.VideoPlayer.PlayerAction = MovieLink.Models.VideoState.PLAY;
+                            player.VideoPlayer.PlayerAction = VideoState.PLAY;
                             ShowAdsAfter20Minutes();
                         }
                         isShowingAds = false;
@@ -145,7 +145,7 @@ namespace MovieLink
                         imgResumeButton.IsVisible = true;
                         imgPauseButton.IsVisible = false;
                         player.VideoPlayer.Seek = currentSeekMovie;
-                        player.VideoPlayer.PlayerAction = MovieLink.Models.VideoState.PAUSE;
+                        player.VideoPlayer.PlayerAction = VideoState.PAUSE;
                     }
                     ShowFullScreen(false);
                 }
@@ -210,8 +210,7 @@ namespace MovieLink
 
             try
             {
-                var obj = video.Sites[0].Episodes.Last();
-                this.LoadRealLink(obj.Link, false);
+                this.LoadRealLink(video.Sites[0].Episodes.Last().Link, false);
             }
             catch (Exception e)
             {
@@ -433,7 +432,7 @@ namespace MovieLink
             this.ShowAdsAfter20Minutes();
         }
 
-        private void VideoPlayer_OnTap(MovieLink.Controls.MyVideoPlayer player, bool IsDoubleTap)
+        private void VideoPlayer_OnTap(Controls.MyVideoPlayer player, bool IsDoubleTap)
         {
             imgShowVideoNormal.IsVisible = this.isFullScreen;
             imgShowVideoFullScreen.IsVisible = !this.isFullScreen;
@@ -480,7 +479,7 @@ namespace MovieLink
             {
                 this.currentSeekMovie = 0;
                 this.ShowLoading(true);
-                var result = await MovieLink.Services.DataService.GetVideoLink(url);
+                var result = await Services.DataService.GetVideoLink(url);
                 if (result != null)
                 {
                     if (result.Status == "Success")
@@ -646,28 +645,28 @@ namespace MovieLink
 
         protected override void OnSizeAllocated(double width, double height)
         {
-            double currentHeight = Device.Idiom == TargetIdiom.Tablet ? 400 : 200;
-            double w = Math.Max(width, App.ScreenSize.Width);
-            double h = Math.Max(height, App.ScreenSize.Height);
+            double playerHeight = Device.Idiom == TargetIdiom.Tablet ? 400 : 200;
+            double deviceWidth = Math.Max(width, App.ScreenSize.Width);
+            double deviceHeight = Math.Max(height, App.ScreenSize.Height);
 
-            bool b = w < h;
+            bool isPortrait = deviceWidth < deviceHeight;
 
-            player.VideoPlayer.ContentHeight = b ? currentHeight : h;
-            player.VideoPlayer.ContentWidth = w;
-            player.HeightRequest = b ? currentHeight : h;
-            player.WidthRequest = w;
+            player.VideoPlayer.ContentHeight = isPortrait ? playerHeight : deviceHeight;
+            player.VideoPlayer.ContentWidth = deviceWidth;
+            player.HeightRequest = isPortrait ? playerHeight : deviceHeight;
+            player.WidthRequest = deviceWidth;
 
-            topBar.IsVisible = b;
-            grdSites.IsVisible = b;
-            adMobView.IsVisible = b;
-            wvDescription.IsVisible = b;
+            topBar.IsVisible = isPortrait;
+            grdSites.IsVisible = isPortrait;
+            adMobView.IsVisible = isPortrait;
+            wvDescription.IsVisible = isPortrait;
 
             player.VideoPlayer.FullScreen = false;
-            player.VideoPlayer.Orientation = MovieLink.Controls.MyVideoPlayer.ScreenOrientation.PORTRAIT;
+            player.VideoPlayer.Orientation = Controls.MyVideoPlayer.ScreenOrientation.PORTRAIT;
             player.VideoPlayer.OrientationChanged();
 
-            layoutActionPanelY = b ? currentHeight : height - 60;
-            base.OnSizeAllocated(w, h);
+            layoutActionPanelY = isPortrait ? playerHeight : height - 60;
+            base.OnSizeAllocated(deviceWidth, deviceHeight);
         }
 
         void ShowLoading(bool b)
@@ -696,9 +695,9 @@ namespace MovieLink
         protected override void OnDisappearing()
         {
             this.stopTimerCheckShowAds = true;
-            if (player.VideoPlayer.PlayerAction == MovieLink.Models.VideoState.PLAY)
+            if (player.VideoPlayer.PlayerAction == VideoState.PLAY)
             {
-                player.VideoPlayer.PlayerAction = MovieLink.Models.VideoState.PAUSE;
+                player.VideoPlayer.PlayerAction = VideoState.PAUSE;
             }
             base.OnDisappearing();
         }
@@ -706,13 +705,13 @@ namespace MovieLink
         void handleOnBack_Tapped(object sender, EventArgs e)
         {
             this.bUserClickedBackButton = true;
-            player.VideoPlayer.PlayerAction = MovieLink.Models.VideoState.STOP;
+            player.VideoPlayer.PlayerAction = VideoState.STOP;
             Navigation.PopAsync();
         }
 
         void handleOnInfo_Tapped(object sender, EventArgs e)
         {
-            player.VideoPlayer.PlayerAction = MovieLink.Models.VideoState.PAUSE;
+            player.VideoPlayer.PlayerAction = VideoState.PAUSE;
             imgPlayButton.IsVisible = true;
             imgResumeButton.IsVisible = true;
             imgPauseButton.IsVisible = false;
