@@ -76,7 +76,7 @@ namespace MovieLink
         private double currentSeekMovie = 0;
         private bool stopTimerCheckShowAds = true;
         private int timerCheckShowAdsValue = 0;
-        private bool adShowned = false;
+        private bool adShown = false;
         /// <summary>
         /// Pause is the ad's opened callback and play is its closed callback. Pausing saves the
         /// position so play can seek back to it; if Info is not yet available the last saved
@@ -179,7 +179,7 @@ namespace MovieLink
             });
 
             timerCheckShowAdsValue = 0;
-            adShowned = false;
+            adShown = false;
 
             player = new VideoPlayerView();
             grdSites = new Grid
@@ -244,7 +244,7 @@ namespace MovieLink
                 }
             };
 
-            var _layout = new StackLayout
+            var mainStack = new StackLayout
             {
                 VerticalOptions = LayoutOptions.StartAndExpand,
                 Padding = 0,
@@ -328,7 +328,7 @@ namespace MovieLink
 
 			var layout = new RelativeLayout();
             
-			layout.Children.Add (_layout, 
+			layout.Children.Add (mainStack, 
 				Constraint.Constant (0),
 				Constraint.Constant (0),
 				Constraint.RelativeToParent ((parent) => {
@@ -517,8 +517,8 @@ namespace MovieLink
             {
                 // The second argument asks YoutubeExtractor to decrypt signatures, which it does
                 // synchronously here on the calling thread.
-                IEnumerable<YoutubeExtractor.VideoInfo> infors = DownloadUrlResolver.GetDownloadUrls(link, true);
-                foreach (var i in infors)
+                IEnumerable<YoutubeExtractor.VideoInfo> videoInfos = DownloadUrlResolver.GetDownloadUrls(link, true);
+                foreach (var i in videoInfos)
                 {
                     if (i.VideoType == VideoType.Mp4)
                     {
@@ -554,11 +554,11 @@ namespace MovieLink
             try
             {
                 var picker = sender as Picker;
-                var siteLinks = sitePicker.GetTitle();
+                var siteSelected = sitePicker.GetTitle();
                 string link = string.Empty;
                 foreach (var site in this.videoData.Sites)
                 {
-                    if (site.SiteName == siteLinks)
+                    if (site.SiteName == siteSelected)
                     {
                         // The episode comes from the server whose name matches the server picker's
                         // title; if no name matches, link stays empty and the alert below is
@@ -675,7 +675,7 @@ namespace MovieLink
         /// </summary>
         void GoToPrevMovie()
         {
-            adShowned = false;
+            adShown = false;
             stopTimerCheckShowAds = true;
             timerCheckShowAdsValue = 0;
             int selected = linkPicker.SelectedIndex;

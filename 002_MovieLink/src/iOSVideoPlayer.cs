@@ -51,7 +51,7 @@ namespace MovieLink
         private int timerCheckShowAdsValue;
         // Only the newest ad timer counts, so starting it again does not make the ads come sooner.
         private int timerCheckShowAdsRun;
-        private bool adShowned;
+        private bool adShown;
         private bool bUserClickedBackButton;
 
         private ICommand _playCommand;
@@ -157,7 +157,7 @@ namespace MovieLink
             });
 
             timerCheckShowAdsValue = 0;
-            adShowned = false;
+            adShown = false;
 
             MessagingCenter.Subscribe<VideoData>(this, "AVPlayerItemData", (VideoData videoData) =>
             {
@@ -534,7 +534,7 @@ namespace MovieLink
 
         private void LinkPicker_PickerSelectedIndexChanged(object sender, EventArgs e)
         {
-            this.adShowned = false;
+            this.adShown = false;
             this.stopTimerCheckShowAds = true;
             this.timerCheckShowAdsValue = 0;
 
@@ -601,7 +601,7 @@ namespace MovieLink
 
         private void GoToNextMovie()
         {
-            this.adShowned = false;
+            this.adShown = false;
             this.stopTimerCheckShowAds = true;
             this.timerCheckShowAdsValue = 0;
 
@@ -623,7 +623,7 @@ namespace MovieLink
 
         private void GoToPrevMovie()
         {
-            this.adShowned = false;
+            this.adShown = false;
             this.stopTimerCheckShowAds = true;
             this.timerCheckShowAdsValue = 0;
 
