@@ -24,7 +24,7 @@ namespace MovieLink.Views
 			{
 				return _deleteCommand ?? (_deleteCommand = new Command((m) =>
 				{
-					DeleteVideo((LinkItem)m);
+					DeleteLink((LinkItem)m);
 				}));
             }
 		}
@@ -32,7 +32,7 @@ namespace MovieLink.Views
 		/// <summary>
 		/// Removes the row only after the user confirms, then deletes the record by Id.
 		/// </summary>
-		private async void DeleteVideo(LinkItem link)
+		private async void DeleteLink(LinkItem link)
 		{
 			var deleteResult = await DisplayAlert(App.AppName, "Bạn có chắc muốn xóa link này?", "Xóa", "Không");
 			if (deleteResult)
@@ -48,7 +48,7 @@ namespace MovieLink.Views
 
 		RightMenu rightMenu;
 		private CustomActivityIndicator loadingIndicator;
-		private ListView lvVideos;
+		private ListView lvLinks;
 		StackLayout content;
 
 		public LinkCollections()
@@ -89,22 +89,22 @@ namespace MovieLink.Views
 			loadingIndicator.IsEnabled = false;
 			loadingIndicator.IsVisible = false;
 
-			// Must run before lvVideos is built, because ItemsSource is bound to the collection
+			// Must run before lvLinks is built, because ItemsSource is bound to the collection
 			// this call creates.
 			LoadLinkCollections();
 
-			lvVideos = new ListView() { RowHeight = 50 };
-			lvVideos.ItemsSource = links;
-			lvVideos.ItemTemplate = new DataTemplate(typeof(LinkItemCell));
-			lvVideos.IsPullToRefreshEnabled = false;
-			lvVideos.SeparatorColor = Color.FromHex(App.AppSeperateListColor);
+			lvLinks = new ListView() { RowHeight = 50 };
+			lvLinks.ItemsSource = links;
+			lvLinks.ItemTemplate = new DataTemplate(typeof(LinkItemCell));
+			lvLinks.IsPullToRefreshEnabled = false;
+			lvLinks.SeparatorColor = Color.FromHex(App.AppSeperateListColor);
 
-            lvVideos.ItemTapped += (sender, e) =>
+            lvLinks.ItemTapped += (sender, e) =>
             {
 				var item = e.Item as LinkItem;
 				// Disabled so a second tap cannot push a second page; OnAppearing turns it back on
 				// on return.
-				lvVideos.IsEnabled = false;
+				lvLinks.IsEnabled = false;
 				Navigation.PushAsync(new CategoryCollections(item.Link,item.Name));
             };
 
@@ -118,7 +118,7 @@ namespace MovieLink.Views
 				Spacing = 0,
 				Children = {
 					menubar,
-					lvVideos
+					lvLinks
 				}
 			};
 
@@ -219,7 +219,7 @@ namespace MovieLink.Views
 		{
 			App.CurrentPage = "MainPage";
 			this.imgAddMore.IsVisible = true;
-			this.lvVideos.IsEnabled = true;
+			this.lvLinks.IsEnabled = true;
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace MovieLink.Views
 				HeightRequest = Device.OS == TargetPlatform.Android ? 40 : 20,
 				VerticalOptions = LayoutOptions.Center
 			};
-			// "." binds the whole LinkItem as the parameter, which DeleteVideo casts back to
+			// "." binds the whole LinkItem as the parameter, which DeleteLink casts back to
 			// LinkItem.
 			btnDelete.SetBinding(Button.CommandParameterProperty, ".");
 			btnDelete.SetBinding(Button.CommandProperty, "DeleteCommand");

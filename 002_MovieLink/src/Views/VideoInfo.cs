@@ -60,9 +60,6 @@ namespace MovieLink.Views
 				Padding = new Thickness(0, 0, 0, 0),
 				Children = {
 					new Label {
-						// In the third label a null Time or Year adds nothing to the text. For
-						// example, Time "95 min" with Year "2014" gives "95 min|2014", and both
-						// missing gives just "|".
 						Text = model.Name,
 						TextColor = Color.Black,
 						FontSize = 15,
@@ -78,6 +75,8 @@ namespace MovieLink.Views
 						FontSize = 13
 					},
 					new Label {
+						// A null Time or Year adds nothing to the text. For example, Time "95 min"
+						// with Year "2014" gives "95 min|2014", and both missing gives just "|".
 						Text = model.Time + "|" + model.Year,
 						TextColor = Color.Gray,
 						VerticalOptions = LayoutOptions.End,
