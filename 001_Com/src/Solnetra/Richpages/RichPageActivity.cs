@@ -12,7 +12,7 @@ namespace Com.Solnetra.Richpages
   /// register name must match the Java class exactly, or lookups fail at run time.
   /// </summary>
   [Register("com/solnetra/richpages/RichPageActivity", DoNotGenerateAcw = true)]
-  public class RichPageActivity : Activity, IDialogInterfaceOnClickListener, IJavaObject, IDisposable
+  public class RichPageActivity : Activity, IDialogInterfaceOnClickListener
   {
     internal static IntPtr java_class_handle;
     private static IntPtr id_ctor;
@@ -112,7 +112,7 @@ namespace Com.Solnetra.Richpages
       // not be kept.
       JValue* args = stackalloc JValue[2];
       // A null dialog becomes a null Java reference.
-      args[0] = new JValue((IJavaObject)p0);
+      args[0] = new JValue(p0);
       args[1] = new JValue(p1);
 
       // The exact type makes a normal virtual call. A managed subclass instead calls the Java base
@@ -150,7 +150,7 @@ namespace Com.Solnetra.Richpages
         id_onCreate_Landroid_os_Bundle_ = JNIEnv.GetMethodID(class_ref, "onCreate", "(Landroid/os/Bundle;)V");
 
       JValue* args = stackalloc JValue[1];
-      args[0] = new JValue((IJavaObject)p0);
+      args[0] = new JValue(p0);
 
       if (GetType() == ThresholdType)
       {
@@ -292,8 +292,8 @@ namespace Com.Solnetra.Richpages
         try
         {
           JValue* args = stackalloc JValue[3];
-          args[0] = new JValue((IJavaObject)__self);
-          args[1] = new JValue((IJavaObject)p1);
+          args[0] = new JValue(__self);
+          args[1] = new JValue(p1);
           args[2] = new JValue(nativeUrl);
 
           if (GetType() != typeof(RichPageActivity.GetPageTask))
@@ -443,7 +443,7 @@ namespace Com.Solnetra.Richpages
           id_onPostExecute_Ljava_lang_Void_ = JNIEnv.GetMethodID(class_ref, "onPostExecute", "(Ljava/lang/Void;)V");
 
         JValue* args = stackalloc JValue[1];
-        args[0] = new JValue((IJavaObject)p0);
+        args[0] = new JValue(p0);
 
         if (GetType() == ThresholdType)
         {
@@ -476,7 +476,7 @@ namespace Com.Solnetra.Richpages
           id_setOnPageLoadListener_Lcom_solnetra_richpages_RichPageActivity_ = JNIEnv.GetMethodID(class_ref, "setOnPageLoadListener", "(Lcom/solnetra/richpages/RichPageActivity;)V");
 
         JValue* args = stackalloc JValue[1];
-        args[0] = new JValue((IJavaObject)p0);
+        args[0] = new JValue(p0);
 
         if (GetType() == ThresholdType)
         {
