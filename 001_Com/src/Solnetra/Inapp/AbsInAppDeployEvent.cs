@@ -23,8 +23,9 @@ namespace Com.Solnetra.Inapp {
 		}
 
 		/// <summary>
-		/// Since the class is abstract, the direct-call path runs only for an exact-type instance,
-		/// which Java-side code creates; managed instances go through the invoker or a subclass.
+		/// The class is abstract, so GetType() never equals this type: a managed subclass takes the
+		/// non-virtual path, and a Java-created object is wrapped by AbsInAppDeployEventInvoker,
+		/// which has its own ThresholdType.
 		/// </summary>
 		protected override global::System.Type ThresholdType {
 			get { return typeof (AbsInAppDeployEvent); }
@@ -261,8 +262,8 @@ namespace Com.Solnetra.Inapp {
 		}
 
 		/// <summary>
-		/// Differs from typeof(AbsInAppDeployEvent), so virtual members always take the non-virtual
-		/// path and call the Java code.
+		/// The invoker reports itself as the threshold type. GetType() then equals ThresholdType, so
+		/// inherited members take the plain virtual call to the Java object.
 		/// </summary>
 		protected override global::System.Type ThresholdType {
 			get { return typeof (AbsInAppDeployEventInvoker); }

@@ -78,8 +78,8 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon {
 			}
 		}
 
-		internal new static IntPtr java_class_handle;
-		internal new static IntPtr class_ref {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
 			get {
 				// FindClass fills java_class_handle on the first call and then reuses it. Every
 				// member that uses class_ref relies on this cache.

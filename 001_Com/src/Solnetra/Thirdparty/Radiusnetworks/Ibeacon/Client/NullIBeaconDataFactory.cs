@@ -7,7 +7,7 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Client
     /// DoNotGenerateAcw is set because the Java class already exists in the bound library; no Java
     /// wrapper is generated for it.
     /// </summary>
-    [global::Android.Runtime.RegisterAttribute("com/solnetra/thirdparty/radiusnetworks/ibeacon/client/NullIBeaconDataFactory", DoNotGenerateAcw=true)]
+    [global::Android.Runtime.Register ("com/solnetra/thirdparty/radiusnetworks/ibeacon/client/NullIBeaconDataFactory", DoNotGenerateAcw=true)]
     public class NullIBeaconDataFactory : global::Java.Lang.Object, global::Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Client.IBeaconDataFactory
     {
         /// <summary>

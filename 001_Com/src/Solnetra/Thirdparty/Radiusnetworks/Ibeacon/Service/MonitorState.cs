@@ -187,11 +187,11 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Service
 		}
 #pragma warning restore 0169
 
+		static IntPtr id_isNewlyOutside;
 		/// <summary>
 		/// IsNewlyOutside and IsInside are separate Java calls. Reading both gives two independent
 		/// reads of the Java state, not one snapshot.
 		/// </summary>
-		static IntPtr id_isNewlyOutside;
 		public virtual bool IsNewlyOutside {
 			[Register ("isNewlyOutside", "()Z", "GetIsNewlyOutsideHandler")]
 			get {
@@ -224,11 +224,11 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Service
 		}
 #pragma warning restore 0169
 
+		static IntPtr id_markInside;
 		/// <summary>
 		/// Forwards to the Java markInside() and returns its boolean unchanged. Because this is a
 		/// method call rather than a cached value, each call reaches Java again.
 		/// </summary>
-		static IntPtr id_markInside;
 		[Register ("markInside", "()Z", "GetMarkInsideHandler")]
 		public virtual bool MarkInside ()
 		{

@@ -12,8 +12,8 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Service
 		/// <summary>
 		/// Class handle cached in java_class_handle after the first FindClass for RangeState.
 		/// </summary>
-		internal new static IntPtr java_class_handle;
-		internal new static IntPtr class_ref {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/solnetra/thirdparty/radiusnetworks/ibeacon/service/RangeState", ref java_class_handle);
 			}

@@ -268,11 +268,11 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Service
 				return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "noMeasurementsAvailable", "()Z"));
 		}
 
+		static IntPtr id_setSampleExpirationMilliseconds_J;
 		/// <summary>
 		/// Static method, so it sets sample expiry for the whole class rather than for one beacon;
 		/// the value is in milliseconds as a Java long.
 		/// </summary>
-		static IntPtr id_setSampleExpirationMilliseconds_J;
 		[global::Android.Runtime.Register ("setSampleExpirationMilliseconds", "(J)V", "")]
 		public static unsafe void SetSampleExpirationMilliseconds (long p0)
 		{
@@ -291,8 +291,8 @@ namespace Com.Solnetra.Thirdparty.Radiusnetworks.Ibeacon.Service
 			/// Separate handle cache for the nested Java class; the name uses the $ form the JVM
 			/// gives nested classes.
 			/// </summary>
-			internal new static IntPtr java_class_handle;
-			internal new static IntPtr class_ref {
+			internal static IntPtr java_class_handle;
+			internal static IntPtr class_ref {
 				get {
 					return JNIEnv.FindClass ("com/solnetra/thirdparty/radiusnetworks/ibeacon/service/RangedIBeacon$Measurement", ref java_class_handle);
 				}
